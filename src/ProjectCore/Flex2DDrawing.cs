@@ -1,0 +1,28 @@
+using QUADATO.Harness.ProjectCore.Organization;
+
+namespace QUADATO.Harness.ProjectCore
+{
+	/// <summary>
+	/// A 2D drawing: a nailboard or a cable drawing
+	/// </summary>
+	public class Flex2DDrawing : FlexBaseOrganizer
+	{
+		public Flex2DDrawing(string id, FlexDocType type)
+			: base(id)
+		{
+			Type = type;
+			CommonProps = new CommonDocProps(ID, type);
+			LayerMan = new LayerManager();
+		}
+
+		public FlexDocType Type { get; }
+
+		public CommonDocProps CommonProps { get; }
+
+		public LayerManager LayerMan { get; }
+
+		public string RevisionText => CommonProps.RevisionText;
+
+		public string ScaleText { get; set; }
+	}
+}

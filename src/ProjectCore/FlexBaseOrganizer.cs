@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QUADATO.Harness.Graphics.GraphicsControls;
+using QUADATO.Harness.ProjectCore.Occurrences;
+
+namespace QUADATO.Harness.ProjectCore
+{
+	/// <summary>
+	/// A document that organizes occurrences
+	/// </summary>
+	public abstract class FlexBaseOrganizer
+	{
+		private readonly List<BaseOccurrence> _occurrences = new List<BaseOccurrence>();
+
+		protected FlexBaseOrganizer(string id)
+		{
+			ID = id ?? Guid.NewGuid().ToString();
+			SelfControler<FlexBaseOrganizer>.Register(ID, this);
+		}
+
+		public string ID { get; }
+
+		public IGraphicsControl CurrentView { get; set; }
+
+		public void AddOccurrence(BaseOccurrence occ)
+		{
+			_occurrences.Add(occ);
+		}
+
+		public void RemoveOccurrence(BaseOccurrence occ)
+		{
+			_occurrences.Remove(occ);
+		}
+
+		public bool IsOccRegistered(BaseOccurrence occ)
+		{
+			return _occurrences.Contains(occ);
+		}
+
+		public IEnumerable<BaseOccurrence> GetOrganizerOccurrences()
+		{
+			return _occurrences;
+		}
+
+		/// <summary>
+		/// Occurrences of exactly the type TFilter (or of its subtypes too, with includeDerived), as TRet
+		/// </summary>
+		public IEnumerable<TRet> GetOrganizerOccurrences<TRet, TFilter>(bool includeDerived = false)
+		{
+			return _occurrences.Where(o => includeDerived ? o is TFilter : o.GetType() == typeof(TFilter)).Cast<TRet>();
+		}
+
+		/// <summary>
+		/// Occurrences that are TFilter (a class or an interface), as TRet
+		/// </summary>
+		public IEnumerable<TRet> GetOrganizerOccurrencesIs<TRet, TFilter>()
+		{
+			return _occurrences.OfType<TFilter>().Cast<TRet>();
+		}
+	}
+}

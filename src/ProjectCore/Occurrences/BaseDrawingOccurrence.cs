@@ -1,0 +1,28 @@
+using QUADATO.Harness.Core.LibEntities.Enums;
+
+namespace QUADATO.Harness.ProjectCore.Occurrences
+{
+	/// <summary>
+	/// An occurrence of a 2D drawing, organized by layers
+	/// </summary>
+	public class BaseDrawingOccurrence : BaseOccurrence, IDrawingOccurrence
+	{
+		public BaseDrawingOccurrence(string id, OCC_TYPE type)
+			: base(id, type)
+		{
+			Visible = true;
+			VisibleByUser = true;
+			Selectable = true;
+		}
+
+		public string LayerId { get; set; }
+
+		public virtual bool IsOrganizedByLayers => true;
+
+		public bool Visible { get; set; }
+
+		public bool VisibleByUser { get; set; }
+
+		public bool Selectable { get; set; }
+	}
+}
