@@ -1,5 +1,3 @@
-using QUADATO.Harness.ProjectCore.Organization;
-
 namespace QUADATO.Harness.ProjectCore
 {
 	/// <summary>
@@ -8,16 +6,10 @@ namespace QUADATO.Harness.ProjectCore
 	public class Flex2DDrawing : FlexBaseOrganizer
 	{
 		public Flex2DDrawing(string id, FlexDocType type)
-			: base(id)
+			: base(id, type)
 		{
-			Type = type;
-			CommonProps = new CommonDocProps(ID, type);
 			LayerMan = new LayerManager();
 		}
-
-		public FlexDocType Type { get; }
-
-		public CommonDocProps CommonProps { get; }
 
 		public LayerManager LayerMan { get; }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using QUADATO.Harness.Graphics.GraphicsControls;
 using QUADATO.Harness.ProjectCore.Occurrences;
+using QUADATO.Harness.ProjectCore.Organization;
 
 namespace QUADATO.Harness.ProjectCore
 {
@@ -13,13 +14,19 @@ namespace QUADATO.Harness.ProjectCore
 	{
 		private readonly List<BaseOccurrence> _occurrences = new List<BaseOccurrence>();
 
-		protected FlexBaseOrganizer(string id)
+		protected FlexBaseOrganizer(string id, FlexDocType type)
 		{
 			ID = id ?? Guid.NewGuid().ToString();
+			Type = type;
+			CommonProps = new CommonDocProps(ID, type);
 			SelfControler<FlexBaseOrganizer>.Register(ID, this);
 		}
 
 		public string ID { get; }
+
+		public FlexDocType Type { get; }
+
+		public CommonDocProps CommonProps { get; }
 
 		public IGraphicsControl CurrentView { get; set; }
 
