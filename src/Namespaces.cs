@@ -1,8 +1,4 @@
 // Namespaces that the first commit's files open and that hold nothing those files use.
-namespace QUADATO.Harness.Primitives
-{
-}
-
 namespace QUADATO.Harness.Actuator.Controllers
 {
 }
@@ -24,5 +20,9 @@ namespace QUADATO.Harness.Common.MathLib
 }
 
 namespace QUADATO.Harness.Common.MathLib.Geometries
+{
+}
+
+namespace QUADATO.Harness.Graphics.Renderables.Common
 {
 }
