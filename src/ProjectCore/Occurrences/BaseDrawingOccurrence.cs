@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using QUADATO.Harness.Core.LibEntities.Enums;
 
 namespace QUADATO.Harness.ProjectCore.Occurrences
@@ -13,6 +14,7 @@ namespace QUADATO.Harness.ProjectCore.Occurrences
 			Visible = true;
 			VisibleByUser = true;
 			Selectable = true;
+			Values = new Dictionary<string, string>();
 		}
 
 		public string LayerId { get; set; }
@@ -24,5 +26,16 @@ namespace QUADATO.Harness.ProjectCore.Occurrences
 		public bool VisibleByUser { get; set; }
 
 		public bool Selectable { get; set; }
+
+		/// <summary>
+		/// The occurrence's values by name (the names a table's header cells hold)
+		/// </summary>
+		public Dictionary<string, string> Values { get; }
+
+		public string GetValue(string name)
+		{
+			string value;
+			return Values.TryGetValue(name, out value) ? value : string.Empty;
+		}
 	}
 }

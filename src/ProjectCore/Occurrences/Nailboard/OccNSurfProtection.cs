@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using QUADATO.Harness.Core.LibEntities.Enums;
 
 namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
@@ -11,18 +10,6 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 		public OccNSurfProtection(string id)
 			: base(id, OCC_TYPE.OCC_N_SURF_PROTECTION)
 		{
-			Values = new Dictionary<string, string>();
-		}
-
-		/// <summary>
-		/// The surface protection's values by name (the names a table's header cells hold)
-		/// </summary>
-		public Dictionary<string, string> Values { get; }
-
-		public string GetValue(string name)
-		{
-			string value;
-			return Values.TryGetValue(name, out value) ? value : string.Empty;
 		}
 	}
 }

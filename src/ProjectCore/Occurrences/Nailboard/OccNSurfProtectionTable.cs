@@ -5,30 +5,11 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 	/// <summary>
 	/// A table on a 2D drawing that lists the drawing's surface protections
 	/// </summary>
-	public class OccNSurfProtectionTable : BaseDrawingOccurrence
+	public class OccNSurfProtectionTable : BaseNListTable<OccNSurfProtection>
 	{
-		private readonly Flex2DDrawing _drawing;
-
 		public OccNSurfProtectionTable(string id, Flex2DDrawing drawing)
-			: base(id, OCC_TYPE.OCC_TABLE)
+			: base(id, OCC_TYPE.OCC_TABLE, drawing)
 		{
-			_drawing = drawing;
-			TableConfigurationUI = new TableConfigurationUI();
-		}
-
-		public TableConfigurationUI TableConfigurationUI { get; }
-
-		/// <summary>
-		/// Keeps the header row and lists the drawing's current surface protections below it
-		/// </summary>
-		public void RebindContentPreserveHeader()
-		{
-			TableConfigurationUI.RebindContentPreserveHeader(_drawing.GetOrganizerOccurrences<OccNSurfProtection, OccNSurfProtection>(true), (occ, name) => occ.GetValue(name));
-		}
-
-		public void SetTableContent(string[,] content)
-		{
-			TableConfigurationUI.TContent = content;
 		}
 	}
 }

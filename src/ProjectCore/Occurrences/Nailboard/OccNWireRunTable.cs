@@ -5,30 +5,11 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 	/// <summary>
 	/// A table on a 2D drawing that lists the drawing's wire runs
 	/// </summary>
-	public class OccNWireRunTable : BaseDrawingOccurrence
+	public class OccNWireRunTable : BaseNListTable<OccNWireRun>
 	{
-		private readonly Flex2DDrawing _drawing;
-
 		public OccNWireRunTable(string id, Flex2DDrawing drawing)
-			: base(id, OCC_TYPE.OCC_N_WIRE_TABLE)
+			: base(id, OCC_TYPE.OCC_N_WIRE_TABLE, drawing)
 		{
-			_drawing = drawing;
-			TableConfigurationUI = new TableConfigurationUI();
-		}
-
-		public TableConfigurationUI TableConfigurationUI { get; }
-
-		/// <summary>
-		/// Keeps the header row and lists the drawing's current wire runs below it
-		/// </summary>
-		public void RebindContentPreserveHeader()
-		{
-			TableConfigurationUI.RebindContentPreserveHeader(_drawing.GetOrganizerOccurrences<OccNWireRun, OccNWireRun>(true), (occ, name) => occ.GetValue(name));
-		}
-
-		public void SetTableContent(string[,] content)
-		{
-			TableConfigurationUI.TContent = content;
 		}
 	}
 }
