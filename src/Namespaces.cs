@@ -22,7 +22,3 @@ namespace QUADATO.Harness.Common.MathLib
 namespace QUADATO.Harness.Common.MathLib.Geometries
 {
 }
-
-namespace QUADATO.Harness.Graphics.Renderables.Common
-{
-}

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using QUADATO.Harness.Common;
+using QUADATO.Harness.Core.Events;
 using QUADATO.Harness.Graphics.GraphicsControls;
 using QUADATO.Harness.ProjectCore.Occurrences;
 using QUADATO.Harness.ProjectCore.Organization;
@@ -30,14 +32,30 @@ namespace QUADATO.Harness.ProjectCore
 
 		public IGraphicsControl CurrentView { get; set; }
 
+		public SelectSet SelectSet { get; } = new SelectSet();
+
+		/// <summary>
+		/// Raised when the tree views of the document are to be built anew
+		/// </summary>
+		public event Action<object> TreeViewReloadRequired;
+
 		public void AddOccurrence(BaseOccurrence occ)
 		{
 			_occurrences.Add(occ);
+			occ.ParentOrganizer = this;
+			Singleton<EventProvider>.Instance.Invoke(NamedEvents.Occurrence_Added_To_Organizer, this, new object[] { occ });
 		}
 
 		public void RemoveOccurrence(BaseOccurrence occ)
 		{
 			_occurrences.Remove(occ);
+			occ.ParentOrganizer = null;
+			Singleton<EventProvider>.Instance.Invoke(NamedEvents.Occurrence_Removed_From_Organizer, this, new object[] { occ });
+		}
+
+		public void ReloadTreeViews()
+		{
+			TreeViewReloadRequired?.Invoke(this);
 		}
 
 		public bool IsOccRegistered(BaseOccurrence occ)

@@ -12,6 +12,8 @@ namespace QUADATO.Harness.Graphics.GraphicsControls
 
 		Scene Scene { get; }
 
+		CameraBase Camera { get; }
+
 		void Render();
 	}
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using QUADATO.Harness.Core.LibEntities.Enums;
+using QUADATO.Harness.Graphics.GraphicsControls;
 
 namespace QUADATO.Harness.ProjectCore.Occurrences
 {
@@ -36,6 +37,18 @@ namespace QUADATO.Harness.ProjectCore.Occurrences
 		{
 			string value;
 			return Values.TryGetValue(name, out value) ? value : string.Empty;
+		}
+
+		public virtual IDerivedDrawingOccurrence GetDerivedDrawingRepresentative()
+		{
+			return this as IDerivedDrawingOccurrence;
+		}
+
+		public override void SetVisibility(bool visible, IGraphicsControl view)
+		{
+			VisibleByUser = visible;
+			Visible = visible;
+			view?.Render();
 		}
 	}
 }

@@ -16,5 +16,10 @@ namespace QUADATO.Harness.ProjectCore.Occurrences
 		bool VisibleByUser { get; set; }
 
 		bool Selectable { get; set; }
+
+		/// <summary>
+		/// The derived occurrence that stands for this one (itself, its owner), null where there is none
+		/// </summary>
+		IDerivedDrawingOccurrence GetDerivedDrawingRepresentative();
 	}
 }

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace QUADATO.Harness.AppCore.Controls
+{
+	/// <summary>
+	/// The property grid of a document control: shows the properties of the selection
+	/// </summary>
+	public class PropEditGrp : UserControl
+	{
+		/// <summary>
+		/// The contexts of the user-value properties shown for the selection
+		/// </summary>
+		public List<string> UvpContexts { get; set; } = new List<string>();
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for the interactive 2D tool that inserts an annotation: finishes at once.
+using QUADATO.Harness.Graphics;
+using QUADATO.Harness.ProjectCore;
+
+namespace QUADATO.Harness.Actuator.Commands.Common2D
+{
+	public class CmdN2DInsertAnnotation : Tool2DCommand
+	{
+		public CmdN2DInsertAnnotation(Flex2DDrawing drawing, Scene scene)
+			: base(drawing.CurrentView, scene)
+		{
+		}
+	}
+}
