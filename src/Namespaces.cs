@@ -26,3 +26,7 @@ namespace QUADATO.Harness.Common.MathLib
 namespace QUADATO.Harness.Common.MathLib.Geometries
 {
 }
+
+namespace QUADATO.Harness.Common.Hoops.Util
+{
+}

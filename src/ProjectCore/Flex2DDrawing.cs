@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using QUADATO.Harness.ProjectCore.Occurrences;
+using QUADATO.Harness.ProjectCore.Organization;
+
 namespace QUADATO.Harness.ProjectCore
 {
 	/// <summary>
@@ -16,5 +21,42 @@ namespace QUADATO.Harness.ProjectCore
 		public string RevisionText => CommonProps.RevisionText;
 
 		public string ScaleText { get; set; }
+
+		public FlexProject Project { get; set; }
+
+		public CommonDocProps ProjCommonProps => Project?.CommonProps;
+
+		public CommonDocProps VarCommonProps { get; set; }
+
+		/// <summary>
+		/// Props of the workspaces and workdesks the drawing belongs to
+		/// </summary>
+		public List<CommonDocProps> WorksCommonProps { get; set; } = new List<CommonDocProps>();
+
+		/// <summary>
+		/// Properties of the drawing's data sources, as last stored
+		/// </summary>
+		public List<DataSourceOffLineStorage> DataSourceOffLineStorageList { get; set; } = new List<DataSourceOffLineStorage>();
+
+		/// <summary>
+		/// Stores the current name of each data source that is loaded now; a change sets the drawing's last modification when setModified
+		/// </summary>
+		public void StorePropertiesForOffLineUse(bool setModified = true)
+		{
+			bool changed = false;
+			foreach (DataSourceOffLineStorage storage in DataSourceOffLineStorageList)
+			{
+				BaseOccurrence source = SelfControler<BaseOccurrence>.FindInstance(storage.ReportedObjectID);
+				if (source != null && source.Name != storage.ReportedObjectName)
+				{
+					storage.ReportedObjectName = source.Name;
+					changed = true;
+				}
+			}
+			if (changed && setModified)
+			{
+				CommonProps.LastModified = DateTime.Now;
+			}
+		}
 	}
 }
