@@ -26,3 +26,7 @@ namespace QUADATO.Harness.Common.MathLib.Geometries
 namespace QUADATO.Harness.Graphics.Renderables.Common
 {
 }
+
+namespace QUADATO.Harness.Common.Hoops.Util
+{
+}
