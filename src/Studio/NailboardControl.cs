@@ -10,7 +10,7 @@ namespace QUADATO.Harness.Studio
 	/// </summary>
 	public class NailboardControl : BaseDrawingControl
 	{
-		public NailboardControl(BaseUIProvider uiProvider, Flex2DDrawing drawing)
+		public NailboardControl(BaseUIProvider uiProvider, FlexNailboard drawing)
 			: base(uiProvider, drawing)
 		{
 		}

@@ -25,6 +25,7 @@ using QUADATO.Harness.Drawing.Controls;
 using QUADATO.Harness.Drawing.Forms;
 using QUADATO.Harness.Graphics;
 using QUADATO.Harness.Graphics.GraphicsControls;
+using QUADATO.Harness.Nailboard.Forms;
 using QUADATO.Harness.Primitives.ActionControls;
 using QUADATO.Harness.ProjectCore;
 using QUADATO.Harness.ProjectCore.Occurrences;
@@ -37,7 +38,7 @@ namespace QUADATO.Harness.Studio.Tests
 {
 	public class DrawingControlTests : IDisposable
 	{
-		private readonly Flex2DDrawing _drawing = new Flex2DDrawing(null, FlexDocType.NAILBOARD);
+		private readonly FlexNailboard _drawing = new FlexNailboard(null) { Project = new FlexProject(null) };
 		private readonly List<BasePointCommand> _finished = new List<BasePointCommand>();
 		private readonly Form _window = new Form();
 		private NailboardControl _control;
@@ -144,6 +145,21 @@ namespace QUADATO.Harness.Studio.Tests
 				Ac("acAddText").DoExecute();
 				Assert.True(((ActionControlRadio)exposed[Ac("acAddText")]).Checked);
 				Assert.False(((ActionControlRadio)exposed[Ac("acAddLine")]).Checked);
+			});
+		}
+
+		[Theory]
+		[InlineData("btnOK", true)]
+		[InlineData("btnCancel", false)]
+		public void EditHeaders_RunsManageDHs_ModifiesWhenFinished(string button, bool modified)
+		{
+			Ui.Run(() =>
+			{
+				Open();
+				Ui.WhenShown<ManageDHs>(dlg => Ui.Field<ButtonX>(dlg, button).PerformClick());
+				Ac("acEditDH").DoExecute();
+				Assert.Equal(modified, _control.Modified);
+				Assert.Equal(modified ? 1 : 0, _finished.OfType<CmdN2DManageDHs>().Count());
 			});
 		}
 
