@@ -104,9 +104,9 @@ namespace QUADATO.Harness.AppCore.StudioCommon.TreeView
 
 		private void OnOccurrenceRemoved(object sender, EPEventArg e)
 		{
-			TreeNode node = Nodes.OfType<DatTreeNodeEx<BaseOccurrence>>().FirstOrDefault(n => n.Data == ((object[])e.Data)[0]);
-			if (sender == _organizer && node != null)
+			if (sender == _organizer)
 			{
+				TreeNode node = Nodes.OfType<DatTreeNodeEx<BaseOccurrence>>().First(n => n.Data == ((object[])e.Data)[0]);
 				SelectedNodes.Remove(node);
 				Nodes.Remove(node);
 			}
