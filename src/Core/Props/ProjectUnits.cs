@@ -33,7 +33,7 @@ namespace QUADATO.Harness.Core.Props
 			return _systemUnits[unitClass];
 		}
 
-		private void SetSystemUnit(Unit unit)
+		public void SetSystemUnit(Unit unit)
 		{
 			_systemUnits[unit.UnitClass] = unit;
 		}

@@ -1,0 +1,51 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QUADATO.Harness.Drawing.Controls;
+using QUADATO.Harness.ProjectCore;
+using QUADATO.Harness.ProjectCore.Occurrences;
+using QUADATO.Harness.Storage;
+using Xunit;
+
+namespace QUADATO.Harness.Studio.Tests
+{
+	public class StartupTests
+	{
+		private const string DrawingFile =
+@"<project id='P1' name='Project'>
+  <drawing id='N1' type='NAILBOARD' name='Nailboard 1' revision='A' scale='1:1'>
+    <layer id='L0' name='Default' default='true' />
+    <layer id='L1' name='Wires' types='Wires' />
+    <occurrence id='R1' type='OCC_N_WIRE_RUN' name='W1' layer='L1' />
+  </drawing>
+</project>";
+
+		private static T Find<T>(Control parent) where T : Control
+		{
+			return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+		}
+
+		[Fact]
+		public void Main_window_saves_a_layer_change_that_a_reload_shows()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, DrawingFile);
+
+			Ui.Run(() =>
+			{
+				using (MainForm form = new MainForm(new ProjectStore(path)))
+				{
+					form.Show();
+					Application.DoEvents();
+					Find<LayersEditor>(form).StartEditing(2, (int)EditColumnNames.VISIBLE);
+					((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems["mnuSave"].PerformClick();
+				}
+			});
+
+			Flex2DDrawing reloaded = new ProjectStore(path).Drawing;
+			Assert.False(reloaded.LayerMan.GetLayer("L1").Visibility);
+			Assert.False(reloaded.GetOrganizerOccurrencesIs<IDrawingOccurrence, IDrawingOccurrence>().Single().Visible);
+			File.Delete(path);
+		}
+	}
+}
