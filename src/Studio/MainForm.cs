@@ -17,6 +17,7 @@ namespace QUADATO.Harness.Studio
 	{
 		private readonly ProjectStore _store;
 		private readonly NailboardControl _control;
+		private readonly TabControl _sideBar = new TabControl { Dock = DockStyle.Fill };
 
 		public MainForm(ProjectStore store)
 		{
@@ -29,15 +30,14 @@ namespace QUADATO.Harness.Studio
 			Size = new System.Drawing.Size(1200, 800);
 
 			SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
-			TabControl sideBar = new TabControl { Dock = DockStyle.Fill };
 			foreach (SideBarItem item in _control.GetSideBarItems())
 			{
 				TabPage page = new TabPage(item.Label) { Name = item.ID };
 				item.Control.Dock = DockStyle.Fill;
 				page.Controls.Add(item.Control);
-				sideBar.TabPages.Add(page);
+				_sideBar.TabPages.Add(page);
 			}
-			split.Panel1.Controls.Add(sideBar);
+			split.Panel1.Controls.Add(_sideBar);
 			split.Panel2.Controls.Add(new BaseDrawingDoc(uiProvider, false) { Dock = DockStyle.Fill, StudioControl = _control });
 			Controls.Add(split);
 			split.SplitterDistance = 280;
@@ -64,6 +64,8 @@ namespace QUADATO.Harness.Studio
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			_control.BeforeDestroy();
+			// The drawing control disposes the navigators: they leave the side bar first, focus and all
+			_sideBar.TabPages.Clear();
 			base.OnFormClosed(e);
 		}
 

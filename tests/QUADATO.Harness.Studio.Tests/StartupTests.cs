@@ -1,6 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
 using QUADATO.Harness.Drawing.Controls;
 using QUADATO.Harness.ProjectCore;
 using QUADATO.Harness.ProjectCore.Occurrences;
@@ -45,6 +48,29 @@ namespace QUADATO.Harness.Studio.Tests
 			Flex2DDrawing reloaded = new ProjectStore(path).Drawing;
 			Assert.False(reloaded.LayerMan.GetLayer("L1").Visibility);
 			Assert.False(reloaded.GetOrganizerOccurrencesIs<IDrawingOccurrence, IDrawingOccurrence>().Single().Visible);
+			File.Delete(path);
+		}
+	
+		[Fact]
+		public void Main_window_ends_when_closed_with_the_focus_in_the_side_bar()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, DrawingFile);
+
+			Thread program = new Thread(() =>
+			{
+				MainForm form = new MainForm(new ProjectStore(path));
+				form.Shown += (s, e) =>
+				{
+					Find<TextBoxX>(form).Focus();
+					form.Close();
+				};
+				Application.Run(form);
+			}) { IsBackground = true };
+			program.SetApartmentState(ApartmentState.STA);
+			program.Start();
+
+			Assert.True(program.Join(TimeSpan.FromSeconds(30)));
 			File.Delete(path);
 		}
 	}
