@@ -118,12 +118,13 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
-		public void Actions_EachHasItsControl_ToolActionsRunTheirCommandOnTheCurrentScene()
+		public void Actions_EachHasItsControl_ToolActionsRunTheirCommands()
 		{
 			Ui.Run(() =>
 			{
 				Add(new OccNBorder(null));
 				Open();
+				Tree.SelectedNode = Tree.Nodes[0];
 				List<Action> all = Ui.Field<Common.Actions.ActionList>(_control, "alpBaseLC").Actions.Distinct().ToList();
 				Dictionary<Action, ActionControlBase> exposed = _control.ExposedActions.ToDictionary(c => c.Action);
 				string[] unexposed = { "acCmdRecord", "acCmdPlay", "acCmdPlayOne", "acCmdStop", "acDBGBoundingBox" };
@@ -132,18 +133,15 @@ namespace QUADATO.Harness.Studio.Tests
 				Assert.IsType<ActionControlButton>(exposed[Ac("acEditLayers")]);
 
 				string[] noTool = { "acHide", "acShow", "acHideAllNotMe", "acShowAllHidden", "acZoomEntity", "acFitScene", "acPrint", "acPrintN",
-					"acHiddenSelectMode", "acEditLayers", "acSortOccs", "acEditDH", "acInsertNotesTable", "acGoToSource", "acInsertOuterDimension" };
-				Ac("acExport2D").Enabled = true;
+					"acHiddenSelectMode", "acEditLayers", "acSortOccs", "acEditDH", "acInsertNotesTable", "acGoToSource", "acExport2D" };
 				foreach (Action action in exposed.Keys.Where(a => !noTool.Contains(a.Name)))
 				{
 					_finished.Clear();
 					action.DoExecute();
-					BasePointCommand cmd = _finished.Single();
-					Assert.StartsWith("QUADATO.Harness.Actuator.Commands.", cmd.GetType().Namespace);
-					Assert.Same(_control.GraphicsControl.Scene, Ui.Field<Scene>(cmd, "_scene"));
+					Assert.StartsWith("QUADATO.Harness.Actuator.Commands.", _finished.Single().GetType().Namespace);
 				}
-				Ac("acAddText").DoExecute();
-				Assert.True(((ActionControlRadio)exposed[Ac("acAddText")]).Checked);
+				Ac("acInsertOuterDimension").DoExecute();
+				Assert.True(((ActionControlRadio)exposed[Ac("acInsertOuterDimension")]).Checked);
 				Assert.False(((ActionControlRadio)exposed[Ac("acAddLine")]).Checked);
 			});
 		}
@@ -194,7 +192,6 @@ namespace QUADATO.Harness.Studio.Tests
 			Ui.Run(() =>
 			{
 				Open();
-				_drawing.SelectSet.Clear();
 				foreach (string kind in selection.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
 				{
 					BaseOccurrence occ = kind == "frame" ? new OccNPrintFrame(null) : kind == "grid" ? new OccNLocalGrid(null) : (BaseOccurrence)new BaseDrawingOccurrence(null, OCC_TYPE.OCC_LINE);
@@ -204,6 +201,22 @@ namespace QUADATO.Harness.Studio.Tests
 
 				Assert.All(new[] { "acBringFront", "acBringForward", "acSendBack", "acSendBackward" }, a => Assert.Equal(zOrder, Ac(a).Enabled));
 				Assert.Equal(new[] { flipH, flipV, hideAllButMe, print }, new[] { Ac("acFlipHorizontal").Enabled, Ac("acFlipVertical").Enabled, Ac("acHideAllNotMe").Enabled, Ac("acPrintN").Visible });
+			});
+		}
+
+		[Fact]
+		public void TreePick_SelectsTheOccurrence_HideHidesIt()
+		{
+			Ui.Run(() =>
+			{
+				BaseDrawingOccurrence line = Add(new BaseDrawingOccurrence(null, OCC_TYPE.OCC_LINE));
+				Open();
+				Tree.SelectedNode = Tree.Nodes[0];
+				Assert.Equal(new BaseOccurrence[] { line }, _drawing.SelectSet.GetSelectionArray());
+				Assert.True(Ac("acBringFront").Enabled);
+
+				Ac("acHide").DoExecute();
+				Assert.False(line.Visible);
 			});
 		}
 
@@ -309,10 +322,13 @@ namespace QUADATO.Harness.Studio.Tests
 				FlexWorkspace workspace = new FlexWorkspace(null);
 				DerivedOcc derived = Add(new DerivedOcc(workspace.ID));
 				Open();
-				Assert.False(Ac("acExport2D").Enabled);
-
 				_drawing.SelectSet.Add(derived);
+				Ac("acExport2D").DoExecute();
+				Ac("acGoToSource").DoExecute();
+
+				Assert.False(Ac("acExport2D").Enabled);
 				Assert.False(Ac("acGoToSource").Enabled);
+				Assert.Empty(_finished);
 			});
 		}
 

@@ -94,13 +94,14 @@ namespace QUADATO.Harness.AppCore.Controls
 		#region Lifecycle
 
 		/// <summary>
-		/// Joins the control to its views and sets up its actions; called once, when the document is opened
+		/// Joins the control to its views and sets up its actions for the empty selection; called once, when the document is opened
 		/// </summary>
 		public void SetUp(bool libraryExists, bool readOnly)
 		{
 			OnCI_AttachControls();
 			_exposedActions = CreateExposedActionList();
 			SetUpUI(libraryExists, readOnly);
+			SelectSet_SelectionChanged(_organizer.SelectSet, EventArgs.Empty);
 		}
 
 		/// <summary>

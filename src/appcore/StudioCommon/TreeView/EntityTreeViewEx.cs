@@ -29,7 +29,7 @@ namespace QUADATO.Harness.AppCore.StudioCommon.TreeView
 		}
 
 		/// <summary>
-		/// The selected nodes: a click selects one, a click with Ctrl adds one
+		/// The selected nodes: a click selects one, a click with Ctrl adds one; their occurrences are the document's selection
 		/// </summary>
 		public List<TreeNode> SelectedNodes { get; } = new List<TreeNode>();
 
@@ -80,8 +80,10 @@ namespace QUADATO.Harness.AppCore.StudioCommon.TreeView
 			if ((ModifierKeys & Keys.Control) == 0)
 			{
 				SelectedNodes.Clear();
+				_organizer.SelectSet.Clear();
 			}
 			SelectedNodes.Add(e.Node);
+			_organizer.SelectSet.Add(((DatTreeNodeEx<BaseOccurrence>)e.Node).Data);
 			base.OnAfterSelect(e);
 		}
 
