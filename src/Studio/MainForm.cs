@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using QUADATO.Harness.AppCore.Navigators;
 using QUADATO.Harness.AppCore.Shared;
 using QUADATO.Harness.AppCore.UIProvider;
 using QUADATO.Harness.Drawing.Documents;
@@ -100,6 +101,7 @@ namespace QUADATO.Harness.Studio
 			{
 				_store.Save();
 				_control.Modified = false;
+				_sideBar.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<NvgGeneralInfo>()).Single().RefreshDocProps();
 			}
 		}
 	}

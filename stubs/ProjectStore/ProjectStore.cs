@@ -63,13 +63,14 @@ namespace QUADATO.Harness.Storage
 		public bool SymbolLibraryExists { get; }
 
 		/// <summary>
-		/// Writes the drawing back into its file, with the project's part as it was read
+		/// Writes the drawing back into its file, stamped last modified now, with the project's part as it was read
 		/// </summary>
 		public void Save()
 		{
 			XDocument document = XDocument.Load(_path);
 			XElement drawing = document.Root.Element("drawing");
 			drawing.RemoveNodes();
+			Drawing.CommonProps.LastModified = DateTime.Now;
 			WriteProps(drawing, Drawing.CommonProps);
 			drawing.SetAttributeValue("scale", Drawing.ScaleText);
 			drawing.Add(Drawing.DataSourceOffLineStorageList.Select(WriteDataSource));
@@ -145,10 +146,6 @@ namespace QUADATO.Harness.Storage
 				case "drawingHeader":
 					OccNDrawingHeader header = new OccNDrawingHeader(id, Drawing) { DHFullDate = (bool?)element.Attribute("fullDate") ?? false };
 					header.DHItems.AddRange(element.Elements("item").Select(ReadDHItem));
-					foreach (XElement field in element.Elements("shown"))
-					{
-						header.ShownTexts[field.Attribute("name").Value] = field.Attribute("text").Value;
-					}
 					return header;
 				case "wireRunTable":
 					OccNWireRunTable wireRunTable = new OccNWireRunTable(id, Drawing);
@@ -244,8 +241,7 @@ namespace QUADATO.Harness.Storage
 				element = new XElement("drawingHeader", new XAttribute("fullDate", header.DHFullDate),
 					header.DHItems.Select(i => new XElement("item",
 						Attribute("name", i.Name), Attribute("text", i.Text), Attribute("value", i.Value), Attribute("type", i.Type),
-						Attribute("relEntity", i.RelEntity), Attribute("relId", i.RelId), Attribute("relProp", i.RelProp?.Name), Attribute("dataSource", i.DataSourceID))),
-					header.ShownTexts.Select(t => new XElement("shown", Attribute("name", t.Key), Attribute("text", t.Value))));
+						Attribute("relEntity", i.RelEntity), Attribute("relId", i.RelId), Attribute("relProp", i.RelProp?.Name), Attribute("dataSource", i.DataSourceID))));
 			}
 			else if (occ is OccNWireRunTable || occ is OccNSurfProtectionTable)
 			{

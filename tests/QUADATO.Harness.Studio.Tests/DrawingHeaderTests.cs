@@ -62,11 +62,18 @@ namespace QUADATO.Harness.Studio.Tests
 
 		private static IEnumerable<(Type, string)> Types(OccNDrawingHeader dh) => dh.DHItems.Select(i => (i.Type, i.Value));
 
+		private static IEnumerable<string> Shown(OccNDrawingHeader dh) => dh.DHItems.Select(i => i.Text);
+
+		private static int PropRow(FlexFlexGridTreeSupport props, string key)
+		{
+			return Enumerable.Range(1, props.Rows.Count - 1).First(r => (props.Rows[r].UserData as DHItem)?.RelProp.Name == key);
+		}
+
 		[Fact]
 		public void Manage_dialog_assigns_customs_holds_and_drops_items_with_undo_and_redo()
 		{
 			OccNDrawingHeader dh = AddHeader("DH1", Item("Title", "t"), DrawingProp("Drawn", "CRBY", "me"), Item("Date", "d"), Item("Old", "o"));
-			dh.ShownTexts["Date"] = "2020";
+			dh.DHItems[2].Text = "2020";
 
 			Ui.Run(() =>
 			{
@@ -81,9 +88,8 @@ namespace QUADATO.Harness.Studio.Tests
 
 					props.Row = 1;
 					Assert.Equal(-1, props.Row);
-					int nameRow = Enumerable.Range(1, props.Rows.Count - 1).First(r => (props.Rows[r].UserData as DHItem)?.RelProp.Name == "NAME");
 					grid.Row = 1;
-					props.Row = nameRow;
+					props.Row = PropRow(props, "NAME");
 					Ui.Field<ButtonItem>(dlg, "btnAssign").PerformClick();
 					grid.Row = 2;
 					Ui.Field<ButtonItem>(dlg, "btnCustom").PerformClick();
@@ -132,7 +138,8 @@ namespace QUADATO.Harness.Studio.Tests
 		[Fact]
 		public void Fill_button_asks_free_texts_rereads_properties_and_fills_with_undo_and_redo()
 		{
-			OccNDrawingHeader dh = AddHeader("DH1", Item("Title", "t"), DrawingProp("Drawing", "NAME", "stale"), DrawingProp("Created", "CRDT", Created.ToString()));
+			_drawing.CommonProps.CreatedBy = "jane";
+			OccNDrawingHeader dh = AddHeader("DH1", Item("Title", "t"), DrawingProp("Drawing", "NAME", "stale"), DrawingProp("Created", "CRDT", Created.ToString()), Item("Owner", "nobody"));
 			DHItem source = DrawingProp("Source", "SOURCE_NAME", "");
 			source.DataSourceID = "DS_ALL";
 			dh.DHItems.Add(source);
@@ -149,19 +156,24 @@ namespace QUADATO.Harness.Studio.Tests
 						Edit(Ui.Field<FlexFlexGrid>(editor, "flexItems"), 1, 1, "New title");
 						Ui.Field<ButtonX>(editor, "btnOK").PerformClick();
 					});
+					FlexFlexGridTreeSupport props = Ui.Field<FlexFlexGridTreeSupport>(dlg, "flexProps");
+					Ui.Field<FlexFlexGrid>(dlg, "flexDH").Row = 4;
+					props.Row = PropRow(props, "CRBY");
+					Ui.Field<ButtonItem>(dlg, "btnAssign").PerformClick();
 					Ui.Field<CheckBoxX>(dlg, "chkFullDate").Checked = true;
 					Ui.Field<ButtonX>(dlg, "btnFill").PerformClick();
 				});
 				_invoker.ExecuteCommand(cmd);
 			});
 
+			string[] filled = { "New title", "NB-1", Created.ToString(), "jane", "W1" };
 			Assert.True(cmd.ExecuteFillCommand);
-			Assert.Equal(new[] { "New title", "NB-1", Created.ToString(), "W1" }, dh.ShownTexts.Values);
+			Assert.Equal(filled, Shown(dh));
 			_invoker.Undo();
-			Assert.Equal(new[] { "t", "stale", Created.ToShortDateString(), "" }, dh.ShownTexts.Values);
+			Assert.Equal(new[] { "t", "stale", Created.ToString(), "nobody", "" }, Shown(dh));
+			Assert.Equal(Type.FREETEXT, dh.DHItems[3].Type);
 			_invoker.Redo();
-			Assert.Equal("New title", dh.ShownTexts["Title"]);
-			Assert.Equal(Created.ToString(), dh.ShownTexts["Created"]);
+			Assert.Equal(filled, Shown(dh));
 		}
 
 		[Fact]
@@ -185,7 +197,7 @@ namespace QUADATO.Harness.Studio.Tests
 			});
 
 			Assert.False(cmd.IsFinished);
-			Assert.Empty(dh1.ShownTexts);
+			Assert.Equal(new[] { "a", "1" }, Shown(dh1));
 		}
 
 		[Theory]
@@ -247,7 +259,7 @@ namespace QUADATO.Harness.Studio.Tests
 
 			dh.FillDrawingHeader();
 
-			Assert.Equal(shown, dh.ShownTexts["F"]);
+			Assert.Equal(shown, dh.DHItems[0].Text);
 		}
 	}
 }

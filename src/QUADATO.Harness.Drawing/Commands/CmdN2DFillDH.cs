@@ -149,7 +149,6 @@ namespace QUADATO.Harness.Drawing.Commands
                     {
                         DHItemsList newItemsList;
                         occNDH.DHItems.UpdateItemsFromList(modifyDHForm.DHFillBinder.DHItemsModified, out newItemsList);
-                        newDHsItems.Add(newItemsList);
                     }
                 }
                 else
@@ -164,6 +163,7 @@ namespace QUADATO.Harness.Drawing.Commands
                 occNDH.DHFullDate = newFullDate;
                 occNDH.UpdateDrawingHeaderData();
                 occNDH.FillDrawingHeader();
+                newDHsItems.Add(occNDH.DHItems.Clone());
             }
             return true;
         }

@@ -59,6 +59,14 @@ namespace QUADATO.Harness.AppCore.Navigators
 			txtDescription.Text = _commonProps.CommonProps.Description;
 		}
 
+		/// <summary>
+		/// Shows the document's standard props as they are now, after a save
+		/// </summary>
+		public void RefreshDocProps()
+		{
+			comDocProps.SetControlsFromEntity(_commonProps.CommonProps);
+		}
+
 		protected virtual void OnContentChanged()
 		{
 			ContentChanged?.Invoke(this, EventArgs.Empty);

@@ -20,7 +20,6 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 		{
 			_drawing = drawing;
 			DHItems = new DHItemsList();
-			ShownTexts = new Dictionary<string, string>();
 		}
 
 		public DHItemsList DHItems { get; set; }
@@ -31,25 +30,11 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 		public bool DHFullDate { get; set; }
 
 		/// <summary>
-		/// The text each field shows, by field name
-		/// </summary>
-		public Dictionary<string, string> ShownTexts { get; }
-
-		/// <summary>
 		/// A copy of the items, each with the text its field shows now
 		/// </summary>
 		public DHItemsList GetUpdatedDHStructure()
 		{
-			DHItemsList items = DHItems.Clone();
-			foreach (DHItem item in items)
-			{
-				string text;
-				if (ShownTexts.TryGetValue(item.Name, out text))
-				{
-					item.Text = text;
-				}
-			}
-			return items;
+			return DHItems.Clone();
 		}
 
 		/// <summary>
@@ -64,7 +49,7 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 		}
 
 		/// <summary>
-		/// Each field shows its item: the value of a free text or property, nothing for a redundant one, the held text for a held one
+		/// Each item's field shows (Text) the value of a free text or property, nothing for a redundant one, and keeps its text for a held one
 		/// </summary>
 		public void FillDrawingHeader()
 		{
@@ -73,16 +58,13 @@ namespace QUADATO.Harness.ProjectCore.Occurrences.Nailboard
 				switch (item.Type)
 				{
 					case DHItem.DHItemType.FREETEXT:
-						ShownTexts[item.Name] = item.Value;
+						item.Text = item.Value;
 						break;
 					case DHItem.DHItemType.PROPERTY:
-						ShownTexts[item.Name] = FormatDate(item) ?? item.Value;
+						item.Text = FormatDate(item) ?? item.Value;
 						break;
 					case DHItem.DHItemType.REDUNDANT:
-						ShownTexts[item.Name] = String.Empty;
-						break;
-					case DHItem.DHItemType.HOLDED:
-						ShownTexts[item.Name] = item.Text;
+						item.Text = String.Empty;
 						break;
 				}
 			}
