@@ -14,7 +14,7 @@ namespace QUADATO.Harness.ProjectCore
 		public Flex2DDrawing(string id, FlexDocType type)
 			: base(id, type)
 		{
-			LayerMan = new LayerManager();
+			LayerMan = new LayerManager(this);
 		}
 
 		public LayerManager LayerMan { get; }

@@ -16,14 +16,21 @@ namespace QUADATO.Harness.ProjectCore
 	public class LayerManager
 	{
 		private readonly ReportableList<Layer> _layers = new ReportableList<Layer>();
+		private readonly FlexBaseOrganizer _drawing;
 		private int _defaultLayerIndex;
 		private string _currentError;
 		private string _currentErrorText;
 
+		/// <summary>
+		/// The layer of each of the drawing's occurrences when this copy was made
+		/// </summary>
+		private Dictionary<IDrawingOccurrence, string> _occLayers;
+
 		public event EventHandler LayersChanged;
 
-		public LayerManager()
+		public LayerManager(FlexBaseOrganizer drawing)
 		{
+			_drawing = drawing;
 			_layers.Add(new Layer("Default"));
 		}
 
@@ -152,17 +159,28 @@ namespace QUADATO.Harness.ProjectCore
 			FlexMessageBox.Error("Nailboard", _currentError, _currentErrorText);
 		}
 
+		/// <summary>
+		/// A copy of the layers that also keeps which layer each occurrence is on now
+		/// </summary>
 		public LayerManager Clone()
 		{
-			LayerManager clone = new LayerManager();
+			LayerManager clone = new LayerManager(_drawing);
 			clone.CopyLayers(this);
 			clone.ZOrderMan = ZOrderMan;
+			clone._occLayers = _drawing.GetOrganizerOccurrencesIs<IDrawingOccurrence, IDrawingOccurrence>().ToDictionary(o => o, o => o.LayerId);
 			return clone;
 		}
 
+		/// <summary>
+		/// Takes the layers of a copy and puts the occurrences back on the layers they had when it was made
+		/// </summary>
 		public void CopyFrom(LayerManager source)
 		{
 			CopyLayers(source);
+			foreach (KeyValuePair<IDrawingOccurrence, string> occLayer in source._occLayers)
+			{
+				occLayer.Key.LayerId = occLayer.Value;
+			}
 			LayersChanged?.Invoke(this, EventArgs.Empty);
 		}
 

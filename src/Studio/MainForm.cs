@@ -49,7 +49,7 @@ namespace QUADATO.Harness.Studio
 				new ToolStripMenuItem("E&xit", null, (s, e) => Close())));
 			menu.Items.Add(new ToolStripMenuItem("&Edit", null,
 				new ToolStripMenuItem("&Undo", null, (s, e) => _control.CommandInvoker.Undo(), Keys.Control | Keys.Z) { Name = "mnuUndo" },
-				new ToolStripMenuItem("&Redo", null, (s, e) => _control.CommandInvoker.Redo(), Keys.Control | Keys.Y) { Name = "mnuRedo" }));
+				new ToolStripMenuItem("&Redo", null, (s, e) => Redo(), Keys.Control | Keys.Y) { Name = "mnuRedo" }));
 			menu.Items.Add(CreateActionsMenu());
 			MainMenuStrip = menu;
 			Controls.Add(menu);
@@ -93,6 +93,15 @@ namespace QUADATO.Harness.Studio
 				actions.DropDownItems.Add(group);
 			}
 			return actions;
+		}
+
+		/// <summary>
+		/// Redoes the last undone command; the view shows its result, as it does after an undo
+		/// </summary>
+		private void Redo()
+		{
+			_control.CommandInvoker.Redo();
+			_control.GraphicsControl.Render();
 		}
 
 		private void Save()

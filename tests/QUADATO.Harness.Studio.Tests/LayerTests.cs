@@ -175,8 +175,10 @@ namespace QUADATO.Harness.Studio.Tests
 
 			Ui.Run(() => _invoker.Undo());
 			Assert.Equal(new[] { "Default", "Wires" }, Layers.Layers.Select(l => l.Name));
+			Assert.Equal(wires.ID, wire.LayerId);
 			Ui.Run(() => _invoker.Redo());
 			Assert.Equal(2, Layers.LayersCount);
+			Assert.Equal(Layers.DefaultLayer.ID, wire.LayerId);
 		}
 
 		[Fact]
@@ -206,9 +208,10 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
-		public void Sort_moves_occurrences_to_the_layers_of_their_types_with_undo()
+		public void Sort_moves_occurrences_to_the_layers_of_their_types_and_states_with_undo()
 		{
 			Layer wires = AddWiresLayer();
+			wires.Visibility = wires.Selectability = false;
 			BaseDrawingOccurrence wire = AddOcc(OCC_TYPE.OCC_N_WIRE, Layers.DefaultLayer);
 			BaseDrawingOccurrence connector = AddOcc(OCC_TYPE.OCC_N_CONNECTOR, wires);
 			string message = null;
@@ -221,12 +224,15 @@ namespace QUADATO.Harness.Studio.Tests
 
 			Assert.Equal("SortToLayersOK", message);
 			Assert.Equal(wires.ID, wire.LayerId);
+			Assert.False(wire.Visible || wire.Selectable);
 			Assert.Equal(Layers.DefaultLayer.ID, connector.LayerId);
 			_invoker.Undo();
 			Assert.Equal(Layers.DefaultLayer.ID, wire.LayerId);
+			Assert.True(wire.Visible && wire.Selectable);
 			Assert.Equal(wires.ID, connector.LayerId);
 			_invoker.Redo();
 			Assert.Equal(wires.ID, wire.LayerId);
+			Assert.False(wire.Visible || wire.Selectable);
 		}
 
 		[Fact]

@@ -9,6 +9,8 @@ namespace QUADATO.Harness.ProjectCore.Occurrences
 	/// </summary>
 	public class BaseDrawingOccurrence : BaseOccurrence, IDrawingOccurrence
 	{
+		private string _layerId;
+
 		public BaseDrawingOccurrence(string id, OCC_TYPE type)
 			: base(id, type)
 		{
@@ -18,7 +20,23 @@ namespace QUADATO.Harness.ProjectCore.Occurrences
 			Values = new Dictionary<string, string>();
 		}
 
-		public string LayerId { get; set; }
+		/// <summary>
+		/// The layer the occurrence is on; put on a layer of its drawing, it takes the layer's visibility and selectability
+		/// </summary>
+		public string LayerId
+		{
+			get { return _layerId; }
+			set
+			{
+				_layerId = value;
+				Layer layer = (ParentOrganizer as Flex2DDrawing)?.LayerMan.GetLayer(value);
+				if (layer != null)
+				{
+					Visible = VisibleByUser = layer.Visibility;
+					Selectable = layer.Selectability;
+				}
+			}
+		}
 
 		public virtual bool IsOrganizedByLayers => true;
 
