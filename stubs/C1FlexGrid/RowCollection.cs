@@ -89,18 +89,6 @@ namespace C1.Win.C1FlexGrid
             return row.Node;
         }
 
-        public void Remove(int index)
-        {
-            _rows.RemoveAt(index);
-            Changed();
-        }
-
-        public void RemoveRange(int index, int count)
-        {
-            _rows.RemoveRange(index, count);
-            Changed();
-        }
-
         internal void TrimCells(int count)
         {
             foreach (Row row in _rows)

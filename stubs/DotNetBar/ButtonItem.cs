@@ -7,7 +7,6 @@ namespace DevComponents.DotNetBar
 	{
 		private int _imageIndex = -1;
 		private eButtonStyle _buttonStyle = eButtonStyle.Default;
-		private bool _checked;
 
 		public int ImageIndex
 		{
@@ -25,16 +24,6 @@ namespace DevComponents.DotNetBar
 			set
 			{
 				_buttonStyle = value;
-				OnChanged();
-			}
-		}
-
-		public bool Checked
-		{
-			get => _checked;
-			set
-			{
-				_checked = value;
 				OnChanged();
 			}
 		}
@@ -71,11 +60,6 @@ namespace DevComponents.DotNetBar
 			else
 			{
 				stripItem.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			}
-
-			if (stripItem is ToolStripButton button)
-			{
-				button.Checked = _checked;
 			}
 		}
 	}

@@ -23,8 +23,6 @@ namespace DevComponents.DotNetBar
 			container.Add(this);
 		}
 
-		public Form ParentForm { get; set; }
-
 		public UserControl ParentUserControl { get; set; }
 
 		public List<Bar> Bars { get; } = new List<Bar>();

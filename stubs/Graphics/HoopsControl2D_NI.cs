@@ -39,7 +39,7 @@ namespace QUADATO.Harness.Graphics.Hoops.NonIncludes
 		public FlexBaseOrganizer Organizer
 		{
 			get => _organizer;
-			set => _organizer = ZOrderMng.Organizer = value;
+			set => _organizer = value;
 		}
 
 		public void Render()

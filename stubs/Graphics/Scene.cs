@@ -1,23 +1,14 @@
-// Stand-in for the HOOPS scene: counts open edits so that the view repaints once they are all closed.
+// Stand-in for the HOOPS scene: BeginEdit and EndEdit bracket a batch of changes, which the plain view does not need.
 namespace QUADATO.Harness.Graphics
 {
 	public class Scene
 	{
-		private int _editDepth;
-
-		public bool IsEditing => _editDepth > 0;
-
 		public void BeginEdit()
 		{
-			_editDepth++;
 		}
 
 		public void EndEdit()
 		{
-			if (_editDepth > 0)
-			{
-				_editDepth--;
-			}
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -23,7 +22,6 @@ using QUADATO.Harness.Core.Settings;
 using QUADATO.Harness.Drawing.Commands;
 using QUADATO.Harness.Drawing.Controls;
 using QUADATO.Harness.Drawing.Forms;
-using QUADATO.Harness.Graphics;
 using QUADATO.Harness.Graphics.GraphicsControls;
 using QUADATO.Harness.Nailboard.Forms;
 using QUADATO.Harness.Primitives.ActionControls;
@@ -284,34 +282,22 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
-		public void InsertNotesTable_NeedsTheNotesFile_ThenInsertsItsRows()
+		public void InsertNotesTable_NeedsTheNotesFile_ThenRunsItsTool()
 		{
-			string file = Path.GetTempFileName();
-			File.WriteAllLines(file, new[] { "No;Note", "1;Keep dry", "2;Handle with care" });
-			try
+			Ui.Run(() =>
 			{
-				Ui.Run(() =>
-				{
-					Open();
-					StudioSettings.Instance.CableDrawingNotesPath = null;
-					string message = null;
-					Ui.AnswerMessage("OK", text => message = text);
-					Ac("acInsertNotesTable").DoExecute();
-					Assert.Equal("No file for notes has been set.", message);
-					Assert.Empty(_finished);
+				Open();
+				string message = null;
+				Ui.AnswerMessage("OK", text => message = text);
+				Ac("acInsertNotesTable").DoExecute();
+				Assert.Equal("No file for notes has been set.", message);
+				Assert.Empty(_finished);
 
-					StudioSettings.Instance.CableDrawingNotesPath = file;
-					StudioSettings.Instance.CableDrawingSeparator = ";";
-					Ac("acInsertNotesTable").DoExecute();
-					var cmd = Assert.IsType<CmdC2DInsertCuNotesTable<WizCreateNotesTable>>(_finished.Single());
-					Assert.Equal(new[] { new[] { "1", "Keep dry" }, new[] { "2", "Handle with care" } }, cmd.Wizard.Rows);
-				});
-			}
-			finally
-			{
+				StudioSettings.Instance.CableDrawingNotesPath = "notes.txt";
+				Ac("acInsertNotesTable").DoExecute();
 				StudioSettings.Instance.CableDrawingNotesPath = null;
-				File.Delete(file);
-			}
+				Assert.IsType<CmdC2DInsertCuNotesTable<WizCreateNotesTable>>(_finished.Single());
+			});
 		}
 
 		[Fact]

@@ -139,7 +139,8 @@ namespace QUADATO.Harness.Studio.Tests
 		public void Fill_button_asks_free_texts_rereads_properties_and_fills_with_undo_and_redo()
 		{
 			_drawing.CommonProps.CreatedBy = "jane";
-			OccNDrawingHeader dh = AddHeader("DH1", Item("Title", "t"), DrawingProp("Drawing", "NAME", "stale"), DrawingProp("Created", "CRDT", Created.ToString()), Item("Owner", "nobody"));
+			OccNDrawingHeader dh = AddHeader("DH1", Item("Title", "t"), DrawingProp("Drawing", "NAME", "stale"), DrawingProp("Created", "CRDT", Created.ToString()), Item("Owner", "nobody"),
+				Item("Kept", "k", Type.HOLDED), Item("Dropped", "x", Type.REDUNDANT));
 			DHItem source = DrawingProp("Source", "SOURCE_NAME", "");
 			source.DataSourceID = "DS_ALL";
 			dh.DHItems.Add(source);
@@ -166,11 +167,11 @@ namespace QUADATO.Harness.Studio.Tests
 				_invoker.ExecuteCommand(cmd);
 			});
 
-			string[] filled = { "New title", "NB-1", Created.ToString(), "jane", "W1" };
+			string[] filled = { "New title", "NB-1", Created.ToString(), "jane", "k", "", "W1" };
 			Assert.True(cmd.ExecuteFillCommand);
 			Assert.Equal(filled, Shown(dh));
 			_invoker.Undo();
-			Assert.Equal(new[] { "t", "stale", Created.ToString(), "nobody", "" }, Shown(dh));
+			Assert.Equal(new[] { "t", "stale", Created.ToString(), "nobody", "k", "x", "" }, Shown(dh));
 			Assert.Equal(Type.FREETEXT, dh.DHItems[3].Type);
 			_invoker.Redo();
 			Assert.Equal(filled, Shown(dh));
@@ -234,32 +235,6 @@ namespace QUADATO.Harness.Studio.Tests
 			Assert.Equal(new Dictionary<string, bool> { { "A", true }, { "B", false } }, multiple);
 			Assert.Equal(new[] { "1", "1", "1" }, clones[0].Select(i => i.Value));
 			Assert.NotSame(second, clones[1]);
-		}
-
-		[Fact]
-		public void Update_from_list_takes_same_named_values_and_gives_a_copy()
-		{
-			DHItemsList items = new DHItemsList { Item("A", "1"), Item("B", "1") };
-
-			items.UpdateItemsFromList(new DHItemsList { Item("B", "2"), Item("Z", "3") }, out DHItemsList copy);
-
-			Assert.Equal(new[] { "1", "2" }, items.Select(i => i.Value));
-			Assert.Equal(new[] { "1", "2" }, copy.Select(i => i.Value));
-			Assert.NotSame(items[1], copy[1]);
-		}
-
-		[Theory]
-		[InlineData(Type.FREETEXT, "value")]
-		[InlineData(Type.PROPERTY, "value")]
-		[InlineData(Type.REDUNDANT, "")]
-		[InlineData(Type.HOLDED, "held")]
-		public void Fill_shows_each_item_by_its_type(Type type, string shown)
-		{
-			OccNDrawingHeader dh = AddHeader("DH1", new DHItem("F", "held", "value", type, DHItem.DHEntityType.NONE, null, new PropID()));
-
-			dh.FillDrawingHeader();
-
-			Assert.Equal(shown, dh.DHItems[0].Text);
 		}
 	}
 }

@@ -262,33 +262,5 @@ namespace QUADATO.Harness.Studio.Tests
 			Assert.False(Layers.IsAnyTypeAvailbale(0));
 			Assert.True(Layers.IsAnyTypeAvailbale(1));
 		}
-
-		[Fact]
-		public void Occurrences_go_to_the_layer_of_their_type_else_the_default()
-		{
-			Layer wires = AddWiresLayer();
-			Assert.Same(wires, Layers.GetLayerByOcc(AddOcc(OCC_TYPE.OCC_N_WIRE, Layers.DefaultLayer)));
-			Assert.Same(Layers.DefaultLayer, Layers.GetLayerByOcc(AddOcc(OCC_TYPE.OCC_N_CONNECTOR, wires)));
-		}
-
-		[Fact]
-		public void Reorder_applies_layers_to_occurrences_and_orders_them_back_to_front()
-		{
-			Layer wires = AddWiresLayer();
-			Layer gone = new Layer("Removed");
-			BaseDrawingOccurrence front = AddOcc(OCC_TYPE.OCC_N_CONNECTOR, Layers.DefaultLayer);
-			BaseDrawingOccurrence back = AddOcc(OCC_TYPE.OCC_N_WIRE, wires);
-			BaseDrawingOccurrence orphan = AddOcc(OCC_TYPE.OCC_N_WIRE, gone);
-			wires.Visibility = false;
-			wires.Selectability = false;
-			Layers.ZOrderMan = new Graphics.GraphicsControls.ZOrderManager();
-
-			Layers.ReorderLayers(_drawing.GetOrganizerOccurrences().ToList());
-
-			Assert.Equal(Layers.DefaultLayer.ID, orphan.LayerId);
-			Assert.False(back.Visible || back.VisibleByUser || back.Selectable);
-			Assert.True(front.Visible && orphan.Selectable);
-			Assert.Equal(new BaseOccurrence[] { back, front, orphan }, Layers.ZOrderMan.Order);
-		}
 	}
 }

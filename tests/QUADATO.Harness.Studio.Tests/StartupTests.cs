@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using QUADATO.Harness.AppCore.Navigators;
 using QUADATO.Harness.Nailboard.Forms;
 using QUADATO.Harness.Primitives;
 using QUADATO.Harness.Primitives.Grids.FlexGrid;

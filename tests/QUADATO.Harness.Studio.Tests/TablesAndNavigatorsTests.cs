@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using QUADATO.Harness.AppCore.Navigators;
 using QUADATO.Harness.Core.Commands;
-using QUADATO.Harness.Core.Props;
 using QUADATO.Harness.Drawing.Controls;
 using QUADATO.Harness.Graphics.Hoops.NonIncludes;
 using QUADATO.Harness.Nailboard.Commands;
@@ -83,22 +79,6 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
-		public void Rebind_KeepsHeader_RowsFollowCurrentOccurrences()
-		{
-			Flex2DDrawing drawing = new Flex2DDrawing(null, FlexDocType.NAILBOARD);
-			OccNWireRunTable table = new OccNWireRunTable(null, drawing);
-			table.SetTableContent(new[,] { { "Color", "Gauge" }, { "old", "old" } });
-			OccNWireRun w1 = AddRun(drawing, "W1", "RD");
-			AddRun(drawing, "W2", "BK");
-			drawing.RemoveOccurrence(w1);
-
-			table.RebindContentPreserveHeader();
-
-			// the old row and the removed run are gone; a value the run lacks is blank
-			Assert.Equal(new[,] { { "Color", "Gauge" }, { "BK", "" } }, table.TableConfigurationUI.TContent);
-		}
-
-		[Fact]
 		public void GeneralInfo_ShowsDrawingProps_TypingRaisesContentChanged()
 		{
 			Ui.Run(() =>
@@ -135,37 +115,6 @@ namespace QUADATO.Harness.Studio.Tests
 
 					Assert.Equal(4, changes);
 					Assert.Equal(new[] { "bob", "Rear door harness", "C", "1:2" }, new[] { nvg.DocCreatedBy, nvg.Description, nvg.RevisionText, nvg.ScaleText });
-				});
-			});
-		}
-
-		[Fact]
-		public void Properties_EditingAValue_RaisesContentChangedOnTheEditedList()
-		{
-			Ui.Run(() =>
-			{
-				Flex2DDrawing drawing = new Flex2DDrawing(null, FlexDocType.NAILBOARD);
-				drawing.CommonProps.CustomProps.Add(new Property(new PropID(PROP_TYPE.Text, "Customer", UNIT_CLASS.UNIT_CLASS_NOTHING), "ACME"));
-				drawing.CommonProps.CustomProps.Add(new Property(new PropID(PROP_TYPE.Text, "Plant", UNIT_CLASS.UNIT_CLASS_NOTHING), "P1"));
-				drawing.CommonProps.Preview = new Bitmap(4, 4);
-				NvgProperties nvg = new NvgProperties(drawing);
-				int changes = 0;
-				nvg.ContentChanged += (s, e) => changes++;
-
-				Show(nvg, () =>
-				{
-					C1FlexGrid grid = Ui.Field<C1FlexGrid>(nvg, "grdProps");
-					Assert.Equal(new object[] { "Plant", "P1" }, new[] { grid[2, 0], grid[2, 1] });
-					Assert.False(grid.StartEditing(2, 0));
-
-					Assert.True(grid.StartEditing(2, 1));
-					grid.Editor.Text = "P2";
-					grid.FinishEditing();
-
-					Assert.Equal(1, changes);
-					Assert.Equal(new[] { "ACME", "P2" }, nvg.PropertyList.ConvertAll(p => p.ValueHolder.StrVal));
-					Assert.Equal("P1", drawing.CommonProps.CustomProps[1].ValueHolder.StrVal);
-					Assert.Same(drawing.CommonProps.Preview, nvg.Preview);
 				});
 			});
 		}

@@ -1,7 +1,7 @@
 namespace QUADATO.Harness.AppCore.UIProvider
 {
 	/// <summary>
-	/// What the main window offers the documents it shows; the start's main window gives its own
+	/// What the main window offers the documents it shows: the start hands each document an empty one
 	/// </summary>
 	public class BaseUIProvider
 	{

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace QUADATO.Harness.AppCore.Controls
 {
 	/// <summary>
-	/// The property grid of a document control: shows the properties of the selection
+	/// The property grid of a document control: holds the contexts of the selection's user-value properties
 	/// </summary>
 	public class PropEditGrp : UserControl
 	{

@@ -10,12 +10,6 @@ namespace QUADATO.Harness.Actuator.Commands.CableDrawing
 		public CmdC2DInsertCuNotesTable(Flex2DDrawing drawing, Scene scene, TWizard wizard)
 			: base(drawing.CurrentView, scene)
 		{
-			Wizard = wizard;
 		}
-
-		/// <summary>
-		/// The wizard that holds the notes
-		/// </summary>
-		public TWizard Wizard { get; }
 	}
 }

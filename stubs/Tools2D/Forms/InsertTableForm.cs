@@ -10,9 +10,6 @@ namespace QUADATO.Harness.AppCore.ActuatorControls._2D
 	{
 		public InsertTableForm(List<TableConfiguration> configurations)
 		{
-			Configurations = configurations;
 		}
-
-		public List<TableConfiguration> Configurations { get; }
 	}
 }

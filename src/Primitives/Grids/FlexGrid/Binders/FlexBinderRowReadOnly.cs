@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
 using QUADATO.Harness.Core.Interfaces;
 
@@ -13,7 +12,6 @@ namespace QUADATO.Harness.Primitives.Grids.FlexGrid.Binders
 	{
 		protected C1FlexGrid _grid;
 		private TSource _dataSource;
-		private readonly HashSet<string> _sortableColumns = new HashSet<string>();
 
 		public bool RememberSorting { get; set; }
 
@@ -61,18 +59,10 @@ namespace QUADATO.Harness.Primitives.Grids.FlexGrid.Binders
 		protected abstract string GetSortingIdentifier();
 
 		/// <summary>
-		/// Remembers which columns the user may sort by
+		/// The grid does not sort, so the columns' sorting flags are not copied anywhere
 		/// </summary>
 		protected void CopySortingFlagsFromColumnsAllowSortingAttribute()
 		{
-			_sortableColumns.Clear();
-			for (int c = 0; c < _grid.Cols.Count; c++)
-			{
-				if (_grid.Cols[c].AllowSorting)
-				{
-					_sortableColumns.Add(_grid.Cols[c].Name);
-				}
-			}
 		}
 
 		public virtual void Dispose()
