@@ -203,18 +203,14 @@ namespace QUADATO.Harness.ProjectCore
 		}
 
 		/// <summary>
-		/// Puts the occurrences of removed layers on the default layer, gives each occurrence its layer's
-		/// visibility and selectability, and orders them back to front by their layers
+		/// Puts the occurrences of removed layers on the default layer and each occurrence on its layer again,
+		/// which gives it the layer's visibility and selectability; orders them back to front by their layers
 		/// </summary>
 		public void ReorderLayers(List<BaseOccurrence> occs)
 		{
 			foreach (IDrawingOccurrence occ in occs.OfType<IDrawingOccurrence>().Where(o => o.IsOrganizedByLayers))
 			{
-				Layer layer = GetLayer(occ.LayerId) ?? DefaultLayer;
-				occ.LayerId = layer.ID;
-				occ.Visible = layer.Visibility;
-				occ.VisibleByUser = layer.Visibility;
-				occ.Selectable = layer.Selectability;
+				occ.LayerId = (GetLayer(occ.LayerId) ?? DefaultLayer).ID;
 			}
 
 			ZOrderMan?.SetOrder(occs.OrderByDescending(GetLayerIndex));
