@@ -13,8 +13,6 @@ namespace QUADATO.Harness.Graphics.Hoops.NonIncludes
 {
 	public class HoopsControl2D_NI : Control, IGraphicsControl2D
 	{
-		private FlexBaseOrganizer _organizer;
-
 		public HoopsControl2D_NI()
 		{
 			Scene = new Scene();
@@ -36,11 +34,7 @@ namespace QUADATO.Harness.Graphics.Hoops.NonIncludes
 		/// <summary>
 		/// The document the view shows
 		/// </summary>
-		public FlexBaseOrganizer Organizer
-		{
-			get => _organizer;
-			set => _organizer = value;
-		}
+		public FlexBaseOrganizer Organizer { get; set; }
 
 		public void Render()
 		{
@@ -59,13 +53,13 @@ namespace QUADATO.Harness.Graphics.Hoops.NonIncludes
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			if (_organizer == null)
+			if (Organizer == null)
 			{
 				return;
 			}
 
 			float y = 2;
-			foreach (BaseOccurrence occ in _organizer.GetOrganizerOccurrences().Where(o => (o as IDrawingOccurrence)?.Visible == true))
+			foreach (BaseOccurrence occ in Organizer.GetOrganizerOccurrences().Where(o => (o as IDrawingOccurrence)?.Visible == true))
 			{
 				e.Graphics.DrawString(occ.Name ?? occ.Type.ToString(), Font, SystemBrushes.ControlText, 2, y);
 				y += Font.Height;

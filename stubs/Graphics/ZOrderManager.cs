@@ -7,7 +7,7 @@ namespace QUADATO.Harness.Graphics.GraphicsControls
 	public class ZOrderManager
 	{
 		/// <summary>
-		/// Off, the order does not follow the occurrences added to and removed from the drawing
+		/// Set by the drawing control; with no order kept, it changes nothing
 		/// </summary>
 		public bool SwitchOn { get; set; }
 

@@ -64,7 +64,7 @@ namespace QUADATO.Harness.Studio.Tests
 			Assert.False(reloaded.GetOrganizerOccurrencesIs<IDrawingOccurrence, IDrawingOccurrence>().Single().Visible);
 			File.Delete(path);
 		}
-	
+
 		[Fact]
 		public void Main_window_ends_when_closed_with_the_focus_in_the_side_bar()
 		{
@@ -87,7 +87,7 @@ namespace QUADATO.Harness.Studio.Tests
 			Assert.True(program.Join(TimeSpan.FromSeconds(30)));
 			File.Delete(path);
 		}
-	
+
 		[Fact]
 		public void Save_stamps_last_modified_and_a_held_field_that_was_never_filled_opens_again()
 		{
