@@ -483,6 +483,7 @@ namespace QUADATO.Harness.Nailboard.Forms
                 node.Row[1] = node.Row[0];
                 node.Row.AllowMerging = true;
                 node.Row.UserData = null;
+                Node customRoot = node;
                 foreach (Property customProp in props.CustomProps)
                 {
                     node = flexProps.Rows.InsertNode(index++, 2);
@@ -491,7 +492,7 @@ namespace QUADATO.Harness.Nailboard.Forms
                     node.Row.UserData = new DHItem(null, null, null, null, rootEntity, props.ParentID, customProp.PropDef);
                 }
                 //custom collapse root
-                node.Expanded = false;
+                customRoot.Expanded = false;
                 node = null;
             }
         }

@@ -116,7 +116,7 @@ namespace QUADATO.Harness.Drawing.Commands
 						else
 						{
 							Break();
-							break;
+							return;
 						}
 					}
 

@@ -106,11 +106,17 @@ namespace QUADATO.Harness.Studio
 
 		private void Save()
 		{
-			if (_control.ValidateContent(new StringBuilder(), new StringBuilder()))
+			StringBuilder errors = new StringBuilder();
+			StringBuilder warnings = new StringBuilder();
+			if (_control.ValidateContent(errors, warnings))
 			{
 				_store.Save();
 				_control.Modified = false;
 				_sideBar.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<NvgGeneralInfo>()).Single().RefreshDocProps();
+			}
+			else
+			{
+				MessageBox.Show(this, errors.Append(warnings).ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 	}

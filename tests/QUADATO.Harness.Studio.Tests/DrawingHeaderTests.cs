@@ -178,6 +178,32 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
+		public void Fill_button_stops_the_command_when_an_editor_is_cancelled()
+		{
+			AddHeader("DH1", Item("Title", "a"));
+			OccNDrawingHeader dh2 = AddHeader("DH2", Item("Title", "b"));
+			CmdN2DManageDHs cmd = new CmdN2DManageDHs(_drawing);
+
+			Ui.Run(() =>
+			{
+				Ui.WhenShown<ManageDHs>(dlg =>
+				{
+					Ui.WhenShown<DHEditorForm>(editor =>
+					{
+						Ui.WhenShown<DHEditorForm>(second => Ui.Field<ButtonX>(second, "btnCancel").PerformClick());
+						Ui.Field<ButtonX>(editor, "btnOK").PerformClick();
+					});
+					Ui.Field<ButtonX>(dlg, "btnFill").PerformClick();
+				});
+				_invoker.ExecuteCommand(cmd);
+			});
+
+			Assert.False(cmd.IsFinished);
+			Assert.False(_invoker.CanUndo);
+			Assert.Equal(new[] { "b" }, Shown(dh2));
+		}
+
+		[Fact]
 		public void Fill_editor_marks_differing_values_and_its_cancel_stops_the_fill()
 		{
 			OccNDrawingHeader dh1 = AddHeader("DH1", Item("Title", "a"), Item("Rev", "1"));

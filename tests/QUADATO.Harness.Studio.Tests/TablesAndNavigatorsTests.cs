@@ -36,7 +36,7 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
-		public void UpdateCommand_RefreshesTablesAndRenders_UndoRedoSetWireRunContent()
+		public void UpdateCommand_RefreshesTablesAndRenders_UndoRedoSetTableContent()
 		{
 			Ui.Run(() =>
 			{
@@ -70,9 +70,11 @@ namespace QUADATO.Harness.Studio.Tests
 
 					invoker.Undo();
 					Assert.Equal(new[,] { { "Name", "Color" } }, wrTable.TableConfigurationUI.TContent);
+					Assert.Equal(new[,] { { "Length", "Name" } }, spTable.TableConfigurationUI.TContent);
 
 					invoker.Redo();
 					Assert.Equal(new[,] { { "Name", "Color" }, { "W1", "RD" }, { "W2", "BK" } }, wrTable.TableConfigurationUI.TContent);
+					Assert.Equal(new[,] { { "Length", "Name" }, { "120", "Tape" } }, spTable.TableConfigurationUI.TContent);
 					Assert.Equal(3, renders);
 				});
 			});

@@ -153,10 +153,12 @@ namespace QUADATO.Harness.Drawing.Commands
                 }
                 else
                 {
+                    modifyDHForm.Dispose();
                     return false;
                 }
             }
             #endregion
+            modifyDHForm.Dispose();
 
             foreach (OccNDrawingHeader occNDH in occDHs)
             {

@@ -108,7 +108,7 @@ namespace QUADATO.Harness.Drawing.Controls
             if (occurrence is OccNPin pin)
             {
                 // IconIndex.N2D_PIN
-                if (pin.IsSuperPin && !pin.IsFlatPin)
+                if (pin.IsSuperPin && pin.IsFlatPin)
                     return 246; // IconIndex.N2D_PIN_INEL_FLAT;
                     
                 if (pin.IsSuperPin)
@@ -832,7 +832,7 @@ namespace QUADATO.Harness.Drawing.Controls
             {
                 Box bb = ni.BoundingBox;
                 if (!bb.IsValid())
-                    return;
+                    continue;
 
                 R2DRectangle rect = new R2DRectangle(bb.min, new Point3(bb.min.x, bb.max.y, 0), bb.max, new Point3(bb.max.x, bb.min.y,0), false);
                 rect.Transparency = 0.3f;
@@ -1146,7 +1146,7 @@ namespace QUADATO.Harness.Drawing.Controls
 
             BaseOccurrence baseOccurrence = SelfControler<BaseOccurrence>.FindInstance(derivedOcc.IDW);
 
-            var baseOccOrganizer = baseOccurrence.GetParentOrganizer();
+            var baseOccOrganizer = baseOccurrence?.GetParentOrganizer();
             if (baseOccOrganizer == null || !baseOccOrganizer.IsOccRegistered(baseOccurrence))
                 return;
             parentDesigner.SelectSet.Add(baseOccurrence);

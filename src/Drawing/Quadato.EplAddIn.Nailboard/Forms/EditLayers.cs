@@ -107,6 +107,7 @@ namespace QUADATO.Harness.Drawing.Forms
 					
 					this._layerBinder.DataSource.OnDataChange();
 				}
+				elt.Dispose();
 			}
 			else
 			{

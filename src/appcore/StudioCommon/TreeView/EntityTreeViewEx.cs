@@ -82,8 +82,11 @@ namespace QUADATO.Harness.AppCore.StudioCommon.TreeView
 				SelectedNodes.Clear();
 				_organizer.SelectSet.Clear();
 			}
-			SelectedNodes.Add(e.Node);
-			_organizer.SelectSet.Add(((DatTreeNodeEx<BaseOccurrence>)e.Node).Data);
+			if (!SelectedNodes.Contains(e.Node))
+			{
+				SelectedNodes.Add(e.Node);
+				_organizer.SelectSet.Add(((DatTreeNodeEx<BaseOccurrence>)e.Node).Data);
+			}
 			base.OnAfterSelect(e);
 		}
 

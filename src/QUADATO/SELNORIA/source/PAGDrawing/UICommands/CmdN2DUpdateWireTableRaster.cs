@@ -74,6 +74,11 @@ namespace QUADATO.Harness.Nailboard.Commands
                 _occWRTbls[z].SetTableContent(_oldContentsWR[z]);
             }
 
+            for (int z = 0; z < _occSPTbls.Count; z++)
+            {
+                _occSPTbls[z].SetTableContent(_oldContentsSP[z]);
+            }
+
             if (this._drawing != null) this._drawing.CurrentView.Render();
         }
 
@@ -84,6 +89,11 @@ namespace QUADATO.Harness.Nailboard.Commands
             for (int z = 0; z < _occWRTbls.Count; z++)
             {
                 _occWRTbls[z].SetTableContent(_newContentsWR[z]);
+            }
+
+            for (int z = 0; z < _occSPTbls.Count; z++)
+            {
+                _occSPTbls[z].SetTableContent(_newContentsSP[z]);
             }
 
             if (this._drawing != null) this._drawing.CurrentView.Render();
