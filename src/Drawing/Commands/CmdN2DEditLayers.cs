@@ -1,12 +1,7 @@
 using System;
 using QUADATO.Harness.Actuator.Commands.BaseCommands;
-using QUADATO.Harness.Actuator.Controllers;
-using QUADATO.Harness.Common.Hoops.Cameras;
-using QUADATO.Harness.Common.Hoops.Events;
 using QUADATO.Harness.Drawing.Forms;
 using QUADATO.Harness.ProjectCore;
-using QUADATO.Harness.Common.MathLib;
-using QUADATO.Harness.Common.MathLib.Geometries;
 using QUADATO.Harness.Common.Extensions;
 using System.Linq;
 

@@ -4,7 +4,6 @@ using QUADATO.Harness.Actuator.Commands.BaseCommands;
 using QUADATO.Harness.ProjectCore.Occurrences.Nailboard;
 using System.Collections.Generic;
 using QUADATO.Harness.ProjectCore;
-using QUADATO.Harness.Common.Hoops.Util;
 using QUADATO.Harness.ProjectCore.Occurrences;
 using QUADATO.Harness.ProjectCore.Organization;
 using QUADATO.Harness.Core.Controls;
