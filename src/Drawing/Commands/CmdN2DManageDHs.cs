@@ -64,7 +64,7 @@ namespace QUADATO.Harness.Drawing.Commands
 					Drawing.StorePropertiesForOffLineUse(false);
 			FilterDHOccurrences();
 
-			// Lưu lại, nếu undo sẽ trả trở lại
+			// Keep the items; undo puts them back
 			_dhsOld = StoreDHItems();
 
 			ManageDHs manageDHDlg = new ManageDHs(Drawing, _occsDH, Drawing.ProjCommonProps, Drawing.VarCommonProps, Drawing.WorksCommonProps, Drawing.CommonProps);

@@ -9,16 +9,15 @@ namespace QUADATO.Harness.Drawing.Documents
     /// <summary>
     /// Base Document Class for 2D Drawings (Nailboards and Detail-Drawings)
     /// </summary>
-
-                                    public class BaseDrawingDoc : BaseStudioDoc
+    public class BaseDrawingDoc : BaseStudioDoc
     {
         private IContainer components;
 
-                            public BaseDrawingDoc(QUADATO.Harness.AppCore.UIProvider.BaseUIProvider uiProv, bool isnewDoc) : base(uiProv, isnewDoc)
+        public BaseDrawingDoc(QUADATO.Harness.AppCore.UIProvider.BaseUIProvider uiProv, bool isnewDoc) : base(uiProv, isnewDoc)
         {
         }
 
-                                    public BaseDrawingDoc()
+        public BaseDrawingDoc()
         {
             InitializeComponent();
 
