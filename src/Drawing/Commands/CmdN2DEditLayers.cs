@@ -25,10 +25,10 @@ namespace QUADATO.Harness.Drawing.Commands
             base.Execute();
             _layerManBegin = _drawing.LayerMan.Clone();
             var layerForm = new EditLayers(_drawing.LayerMan);
-            var available = layerForm.ShowDialog();
+            var result = layerForm.ShowDialog();
             try { layerForm.Dispose(); }
             catch (Exception) { }
-            if (available == System.Windows.Forms.DialogResult.OK)
+            if (result == System.Windows.Forms.DialogResult.OK)
             {
                 _layerManEnd = _drawing.LayerMan.Clone();
                 _layerManBegin.Dirty = _layerManEnd.Dirty;

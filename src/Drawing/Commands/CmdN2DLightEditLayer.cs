@@ -71,13 +71,12 @@ namespace QUADATO.Harness.Drawing.Commands
 			// Get doc occurrences
 			foreach (IDrawingOccurrence occ in _drawing.GetOrganizerOccurrencesIs<IDrawingOccurrence, IDrawingOccurrence>())
 			{
-				IDrawingOccurrence drawingOcc = occ;
-				if (drawingOcc == null) continue;
-				if (occ.IsOrganizedByLayers && drawingOcc.LayerId == _layerId)
+				if (occ == null) continue;
+				if (occ.IsOrganizedByLayers && occ.LayerId == _layerId)
 				{
-					drawingOcc.Visible = layerVis;
-					drawingOcc.VisibleByUser = layerVis;
-					drawingOcc.Selectable = layerSel;
+					occ.Visible = layerVis;
+					occ.VisibleByUser = layerVis;
+					occ.Selectable = layerSel;
 				}
 			}
 

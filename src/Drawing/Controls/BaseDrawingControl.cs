@@ -827,7 +827,7 @@ namespace QUADATO.Harness.Drawing.Controls
             });
             _boundingBoxVisualizers.Clear();
 
-            List<BaseRenderable_NI> selectedRenderables = _organizer.SelectSet.GetSelectedRenderablesFromSelectedOccurrences().ToList().OfType<BaseRenderable_NI>().ToList();
+            List<BaseRenderable_NI> selectedRenderables = _organizer.SelectSet.GetSelectedRenderablesFromSelectedOccurrences().OfType<BaseRenderable_NI>().ToList();
             foreach (BaseRenderable_NI ni in selectedRenderables)
             {
                 Box bb = ni.BoundingBox;
@@ -951,7 +951,7 @@ namespace QUADATO.Harness.Drawing.Controls
             if (pf.Count == 1)
             {
                 CmdN2DPrint cmdPrint = new CmdN2DPrint("nailboard", GraphicsControl, GraphicsControl.Scene, pf[0],
-                    (Flex2DDrawing) _organizer, null, false);
+                    Drawing, null, false);
                 _commandInvoker.ExecuteCommand(cmdPrint);
                 return;
             }
@@ -1001,8 +1001,8 @@ namespace QUADATO.Harness.Drawing.Controls
 
             if (_organizer.SelectSet.Count > 0)
             {
-                var PDFs = _organizer.SelectSet.GetSelectionArray().OfType<OccNPrintFrame>().ToList();
-                acPrintN.Visible = PDFs.Count == 1 && _organizer.SelectSet.Count == 1;
+                var printFrames = _organizer.SelectSet.GetSelectionArray().OfType<OccNPrintFrame>().ToList();
+                acPrintN.Visible = printFrames.Count == 1 && _organizer.SelectSet.Count == 1;
             }
             else
             {

@@ -24,7 +24,7 @@ namespace QUADATO.Harness.Drawing.Forms
 	public class EditLayers : FlexForm
 	{
 		private LayerManager							_layerMan;
-		private LayerManager							_layerManOff; // copie du _layerMan
+		private LayerManager							_layerManOff; // copy of _layerMan
 		private LayersFullBinder						_layerBinder;
 
 		#region Form Components
@@ -176,19 +176,19 @@ namespace QUADATO.Harness.Drawing.Forms
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			bool allOK				= true;
-			Dictionary<string, string> lwr	= new Dictionary<string, string>();
+			Dictionary<string, string> layerNames	= new Dictionary<string, string>();
 			
 			foreach (Layer layer in this._layerManOff.Layers)
 			{
 				// empty or duplicate name
-				if ((layer.Name.Trim() == "") || (lwr.ContainsKey(layer.Name) == true))
+				if ((layer.Name.Trim() == "") || (layerNames.ContainsKey(layer.Name) == true))
 				{
 					allOK		= false;
 					break;
 				}
 				else
 				{
-					lwr.Add(layer.Name, layer.Name);
+					layerNames.Add(layer.Name, layer.Name);
 				}
 			}
 

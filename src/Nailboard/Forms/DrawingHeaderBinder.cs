@@ -22,26 +22,26 @@ namespace QUADATO.Harness.Nailboard.Forms
 
         protected override void SetColumns()
         {
-            Column workPiece = this._grid.Cols.Add();
-            workPiece.Name = "DH_ITEM";
-            workPiece.Caption = Singleton<LRS>.Instance["Nailboard", "DHItem", "DHItem"];
-            workPiece.AllowEditing = false;
-            workPiece.AllowSorting = false;
-            workPiece.DataType = typeof(String);
+            Column name = this._grid.Cols.Add();
+            name.Name = "DH_ITEM";
+            name.Caption = Singleton<LRS>.Instance["Nailboard", "DHItem", "DHItem"];
+            name.AllowEditing = false;
+            name.AllowSorting = false;
+            name.DataType = typeof(String);
 
-            Column toBeMarkedTo = this._grid.Cols.Add();
-            toBeMarkedTo.Name = "DH_VALUE";
-            toBeMarkedTo.Caption = Singleton<LRS>.Instance["Nailboard", "DHValue", "DHValue"];
-            toBeMarkedTo.AllowEditing = false;
-            toBeMarkedTo.AllowSorting = false;
-            toBeMarkedTo.DataType = typeof(String);
+            Column value = this._grid.Cols.Add();
+            value.Name = "DH_VALUE";
+            value.Caption = Singleton<LRS>.Instance["Nailboard", "DHValue", "DHValue"];
+            value.AllowEditing = false;
+            value.AllowSorting = false;
+            value.DataType = typeof(String);
 
-            Column marked = this._grid.Cols.Add();
-            marked.Name = "DH_SOURCE";
-            marked.Caption = Singleton<LRS>.Instance["Nailboard", "DHSource", "DHSource"];
-            marked.AllowEditing = false;
-            marked.AllowSorting = false;
-            marked.DataType = typeof(String);
+            Column source = this._grid.Cols.Add();
+            source.Name = "DH_SOURCE";
+            source.Caption = Singleton<LRS>.Instance["Nailboard", "DHSource", "DHSource"];
+            source.AllowEditing = false;
+            source.AllowSorting = false;
+            source.DataType = typeof(String);
 
             AddStyles();
             base.SetColumns();
