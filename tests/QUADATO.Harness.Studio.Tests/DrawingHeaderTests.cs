@@ -178,9 +178,9 @@ namespace QUADATO.Harness.Studio.Tests
 		}
 
 		[Fact]
-		public void Fill_button_stops_the_command_when_an_editor_is_cancelled()
+		public void Fill_button_keeps_the_headers_filled_before_a_cancelled_editor_as_one_command()
 		{
-			AddHeader("DH1", Item("Title", "a"));
+			OccNDrawingHeader dh1 = AddHeader("DH1", Item("Title", "a"));
 			OccNDrawingHeader dh2 = AddHeader("DH2", Item("Title", "b"));
 			CmdN2DManageDHs cmd = new CmdN2DManageDHs(_drawing);
 
@@ -191,6 +191,7 @@ namespace QUADATO.Harness.Studio.Tests
 					Ui.WhenShown<DHEditorForm>(editor =>
 					{
 						Ui.WhenShown<DHEditorForm>(second => Ui.Field<ButtonX>(second, "btnCancel").PerformClick());
+						Edit(Ui.Field<FlexFlexGrid>(editor, "flexItems"), 1, 1, "A");
 						Ui.Field<ButtonX>(editor, "btnOK").PerformClick();
 					});
 					Ui.Field<ButtonX>(dlg, "btnFill").PerformClick();
@@ -198,9 +199,13 @@ namespace QUADATO.Harness.Studio.Tests
 				_invoker.ExecuteCommand(cmd);
 			});
 
-			Assert.False(cmd.IsFinished);
-			Assert.False(_invoker.CanUndo);
+			Assert.True(cmd.IsFinished);
+			Assert.Equal(new[] { "A" }, Shown(dh1));
 			Assert.Equal(new[] { "b" }, Shown(dh2));
+			_invoker.Undo();
+			Assert.Equal(new[] { "a" }, Shown(dh1));
+			_invoker.Redo();
+			Assert.Equal(new[] { "A" }, Shown(dh1));
 		}
 
 		[Fact]

@@ -116,7 +116,7 @@ namespace QUADATO.Harness.Drawing.Commands
 						else
 						{
 							Break();
-							return;
+							break;
 						}
 					}
 
@@ -136,7 +136,7 @@ namespace QUADATO.Harness.Drawing.Commands
 		{
 			if (_savefill)
 			{
-				FillUndo(_occsDH, _oldDHsItems, _oldFullDates);
+				FillUndo(_occsDH.Take(_oldDHsItems.Count).ToList(), _oldDHsItems, _oldFullDates);
 				_drawing.CurrentView.Render();
 			}
 
@@ -155,7 +155,7 @@ namespace QUADATO.Harness.Drawing.Commands
 
 			if (_savefill)
 			{
-				FillRedo(_occsDH, _newDHsItems, _newFullDate);
+				FillRedo(_occsDH.Take(_newDHsItems.Count).ToList(), _newDHsItems, _newFullDate);
 				_drawing.CurrentView.Render();
 			}
 		}
